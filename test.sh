@@ -1,0 +1,44 @@
+#!/usr/bin/env bash
+# Starts the site as start.sh does, drives Theme.aspx over HTTP as a browser would,
+# then stops it and ends with the line "N passed, N failed".
+cd "$(dirname "$0")"
+url=http://127.0.0.1:8080/Theme.aspx
+bash start.sh > /tmp/jquerytest-site.log 2>&1 &
+site=$!
+trap 'kill $site' EXIT
+for i in $(seq 120); do curl -sf -o /dev/null "$url" && break; kill -0 $site || break; sleep 1; done
+
+passed=0 failed=0
+# check NAME CONDITION: counts a pass when CONDITION holds, else prints NAME.
+check() { if eval "$2"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $1"; fi; }
+shows() { grep -qF -- "$1" <<< "$page"; }
+selected() { shows "selected=\"selected\" value=\"$1\""; }
+linked() { shows "href=\"App_Themes/$1/$1.css\""; }
+# open COOKIE: GETs the page sending that cookie; the answer goes into $page, its status into $status.
+open() { page=$(curl -s -H "Cookie: $1" -w '%{http_code}' "$url"); status=${page: -3}; page=${page%???}; }
+# choose COOKIE THEME LANGUAGE BUTTON: posts $page back with those list values and that button clicked;
+# the answer's headers go into $answer, the priveto cookie it sets into $cookie.
+choose() {
+    local form=() name
+    for name in __VIEWSTATE __EVENTVALIDATION; do
+        form+=(--data-urlencode "$name=$(grep -o "id=\"$name\" value=\"[^\"]*" <<< "$page" | cut -d'"' -f4)")
+    done
+    answer=$(curl -s -o /dev/null -D - -H "Cookie: $1" "${form[@]}" \
+        --data-urlencode "ctl00\$ContentPlaceHolder1\$ddlTheme=$2" \
+        --data-urlencode "ctl00\$ContentPlaceHolder1\$ddlLanguage=$3" \
+        --data-urlencode "ctl00\$ContentPlaceHolder1\$$4=OK" "$url" | tr -d '\r')
+    cookie=$(sed -n 's/^Set-Cookie: \(priveto=[^;]*\).*/\1/p' <<< "$answer")
+}
+redirected() { grep -q '^HTTP/1.1 302' <<< "$answer" && grep -q '^Location: .*/Theme.aspx$' <<< "$answer"; }
+
+open ""
+check "a first visit answers 200" '[ "$status" = 200 ]'
+check "a first visit links the default theme and selects the defaults" 'linked Blue && selected Blue && selected zh-CN'
+choose "" Green zh-CN btnTheme
+check "choosing a theme redirects back to the page" redirected
+check "choosing a theme saves it for good" 'grep -q "^Set-Cookie: priveto=theme=Green; .*expires=[^;]* 9999 " <<< "$answer"'
+open "$cookie"
+check "the chosen theme is linked and selected on the next visit" 'linked Green && ! linked Blue && selected Green'
+
+echo "$passed passed, $failed failed"
+[ "$failed" = 0 ]
