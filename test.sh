@@ -13,6 +13,7 @@ passed=0 failed=0
 check() { if eval "$2"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $1"; fi; }
 shows() { grep -qF -- "$1" <<< "$page"; }
 selected() { shows "selected=\"selected\" value=\"$1\""; }
+captions() { shows "Label1\">$1</span>" && shows "Label5\">$2</span>"; }
 linked() { shows "href=\"App_Themes/$1/$1.css\""; }
 # open COOKIE: GETs the page sending that cookie; the answer goes into $page, its status into $status.
 open() { page=$(curl -s -H "Cookie: $1" -w '%{http_code}' "$url"); status=${page: -3}; page=${page%???}; }
@@ -34,11 +35,21 @@ redirected() { grep -q '^HTTP/1.1 302' <<< "$answer" && grep -q '^Location: .*/T
 open ""
 check "a first visit answers 200" '[ "$status" = 200 ]'
 check "a first visit links the default theme and selects the defaults" 'linked Blue && selected Blue && selected zh-CN'
+check "a first visit shows the captions in the default language" 'captions 主题 语言'
 choose "" Green zh-CN btnTheme
 check "choosing a theme redirects back to the page" redirected
 check "choosing a theme saves it for good" 'grep -q "^Set-Cookie: priveto=theme=Green; .*expires=[^;]* 9999 " <<< "$answer"'
 open "$cookie"
 check "the chosen theme is linked and selected on the next visit" 'linked Green && ! linked Blue && selected Green'
+
+choose "$cookie" Green en-US btnLanguage
+check "choosing a language redirects back to the page" redirected
+check "choosing a language keeps the theme in the cookie" '[ "$cookie" = "priveto=theme=Green&language=en-US" ]'
+open "$cookie"
+check "the chosen language shows its captions and keeps the theme" 'captions Theme Language && selected en-US && linked Green && selected Green'
+choose "$cookie" Green zh-CN btnLanguage
+open "$cookie"
+check "choosing the other language turns the captions back" 'captions 主题 语言 && selected zh-CN'
 
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]

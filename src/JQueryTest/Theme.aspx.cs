@@ -14,6 +14,9 @@ namespace JQueryTest
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            Label1.Text = utilities.GetResourcesCalture("JQueryTest.Resource", "Theme");
+            Label5.Text = utilities.GetResourcesCalture("JQueryTest.Resource", "Language");
+
             if (!this.Page.IsPostBack)
             {
                 string strTheme = utilities.GetFromCookie("priveto", "theme");
@@ -47,6 +50,18 @@ namespace JQueryTest
                 this.Page.Theme = ConfigurationManager.AppSettings["DefaultTheme"];
             else
                 this.Page.Theme = strTheme;
+        }
+        /// <summary>
+        /// The culture is set in InitializeCulture, before the controls are created, so the
+        /// language is read from the cookie here as the theme is in PreInit.
+        /// </summary>
+        protected override void InitializeCulture()
+        {
+            string strLanguage = utilities.GetFromCookie("priveto", "language");
+            if (string.IsNullOrEmpty(strLanguage))
+                strLanguage = ConfigurationManager.AppSettings["DefaultLanguage"];
+            this.Page.Culture = strLanguage;
+            this.Page.UICulture = strLanguage;
         }
         protected void btnTheme_Click(object sender, EventArgs e)
         {
