@@ -51,5 +51,11 @@ choose "$cookie" Green zh-CN btnLanguage
 open "$cookie"
 check "choosing the other language turns the captions back" 'captions 主题 语言 && selected zh-CN'
 
+open "priveto=theme=&language=en-US"
+check "an empty theme in the cookie falls back to the default" 'linked Blue && selected Blue'
+choose "priveto=theme=&language=en-US" Green en-US btnTheme
+open "$cookie"
+check "choosing a theme replaces an empty one" 'linked Green && selected Green && selected en-US'
+
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]

@@ -28,12 +28,7 @@ namespace priveto.vicp.net.web
             if (cookie == null)
                 cookie = new HttpCookie(strCookieName);
 
-            // An existing key with an empty value falls through to Add, which appends a second
-            // value under the same key rather than replacing it.
-            if (!string.IsNullOrEmpty(cookie.Values.Get(strKey)))
-                cookie.Values[strKey] = strValue;
-            else
-                cookie.Values.Add(strKey, strValue);
+            cookie.Values[strKey] = strValue;
 
             // DateTime.MaxValue makes the cookie persistent with the furthest possible expiry, so
             // the choice survives browser restarts.
