@@ -7,5 +7,6 @@ xbuild /nologo /verbosity:quiet src/JQueryTest/JQueryTest.csproj
 fastcgi-mono-server4 /applications=/:"$PWD/src/JQueryTest" /socket=tcp:127.0.0.1:9000 &
 mono=$!
 nginx -p "$PWD/" -c nginx.conf &
-trap 'kill $mono $!' EXIT
+nginx=$!
+trap 'kill $mono $nginx' EXIT
 wait
