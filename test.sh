@@ -56,6 +56,9 @@ check "an empty theme in the cookie falls back to the default" 'linked Blue && s
 choose "priveto=theme=&language=en-US" Green en-US btnTheme
 open "$cookie"
 check "choosing a theme replaces an empty one" 'linked Green && selected Green && selected en-US'
+open "priveto=theme=Red&language=xx-XX"
+check "a theme and a language that are not offered fall back to the defaults" \
+    '[ "$status" = 200 ] && linked Blue && selected Blue && captions 主题 语言 && selected zh-CN'
 
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]

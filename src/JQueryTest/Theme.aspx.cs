@@ -1,5 +1,7 @@
 using System;
 using System.Configuration;
+using System.Globalization;
+using System.IO;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -21,17 +23,17 @@ namespace JQueryTest
             {
                 string strTheme = utilities.GetFromCookie("priveto", "theme");
 
-                if (string.IsNullOrEmpty(strTheme))
+                // Setting SelectedValue to a value not among the list items throws, so a cookie
+                // value that matches no item falls back to the configured default.
+                if (string.IsNullOrEmpty(strTheme) || ddlTheme.Items.FindByValue(strTheme) == null)
                     strTheme = ConfigurationManager.AppSettings["DefaultTheme"];
 
-                // Setting SelectedValue to a value not among the list items throws, so the cookie
-                // and the configured default must match an item.
                 ddlTheme.SelectedValue = strTheme;
 
 
                 string strLanguage = utilities.GetFromCookie("priveto", "language");
 
-                if (string.IsNullOrEmpty(strLanguage))
+                if (string.IsNullOrEmpty(strLanguage) || ddlLanguage.Items.FindByValue(strLanguage) == null)
                     strLanguage = ConfigurationManager.AppSettings["DefaultLanguage"];
 
                 ddlLanguage.SelectedValue = strLanguage;
@@ -41,24 +43,28 @@ namespace JQueryTest
         }
         /// <summary>
         /// A page theme can only be set in PreInit or earlier, so the cookie is read again here
-        /// instead of in Page_Load.
+        /// instead of in Page_Load. A name that is no folder under App_Themes, e.g. from a stale
+        /// or edited cookie, would fail every request, so it falls back to the default.
         /// </summary>
         protected void Page_PreInit(object sender, EventArgs e)
         {
             string strTheme = utilities.GetFromCookie("priveto", "theme");
-            if (string.IsNullOrEmpty(strTheme))
+            if (string.IsNullOrEmpty(strTheme) ||
+                !Array.Exists(Directory.GetDirectories(Server.MapPath("~/App_Themes")), strFolder => Path.GetFileName(strFolder) == strTheme))
                 this.Page.Theme = ConfigurationManager.AppSettings["DefaultTheme"];
             else
                 this.Page.Theme = strTheme;
         }
         /// <summary>
         /// The culture is set in InitializeCulture, before the controls are created, so the
-        /// language is read from the cookie here as the theme is in PreInit.
+        /// language is read from the cookie here as the theme is in PreInit. A name that is no
+        /// known culture would fail every request, so it falls back to the default.
         /// </summary>
         protected override void InitializeCulture()
         {
             string strLanguage = utilities.GetFromCookie("priveto", "language");
-            if (string.IsNullOrEmpty(strLanguage))
+            if (string.IsNullOrEmpty(strLanguage) ||
+                !Array.Exists(CultureInfo.GetCultures(CultureTypes.AllCultures), ciCulture => ciCulture.Name == strLanguage))
                 strLanguage = ConfigurationManager.AppSettings["DefaultLanguage"];
             this.Page.Culture = strLanguage;
             this.Page.UICulture = strLanguage;
