@@ -73,15 +73,10 @@ namespace priveto.vicp.net.web
         /// </summary>
         public static string GetResourcesCalture(string strInterfaceKey, string strCultureKey)
         {
-            string strResponse = string.Empty;
-
-            System.Globalization.CultureInfo currentCulture = CultureInfo.CurrentCulture;
             // strInterfaceKey is the resource base name looked up in this assembly;
             // CurrentCulture, not CurrentUICulture, picks the language variant.
             ResourceManager rmCalture = new ResourceManager(strInterfaceKey, Assembly.GetExecutingAssembly());
-            strResponse = rmCalture.GetString(strCultureKey, currentCulture);
-
-            return strResponse;
+            return rmCalture.GetString(strCultureKey, CultureInfo.CurrentCulture);
         }
 
 
