@@ -16,8 +16,8 @@ namespace JQueryTest
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            Label1.Text = utilities.GetResourcesCalture("JQueryTest.Resource", "Theme");
-            Label5.Text = utilities.GetResourcesCalture("JQueryTest.Resource", "Language");
+            Label1.Text = utilities.GetResourcesCulture("JQueryTest.Resource", "Theme");
+            Label5.Text = utilities.GetResourcesCulture("JQueryTest.Resource", "Language");
 
             if (!this.Page.IsPostBack)
             {

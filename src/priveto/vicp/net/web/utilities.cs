@@ -71,12 +71,12 @@ namespace priveto.vicp.net.web
         /// 根据key值，获取资源值，
         /// 并按当前线程的区域性返回合适的语言版本
         /// </summary>
-        public static string GetResourcesCalture(string strInterfaceKey, string strCultureKey)
+        public static string GetResourcesCulture(string strBaseName, string strResourceKey)
         {
-            // strInterfaceKey is the resource base name looked up in this assembly;
+            // strBaseName is looked up among the resources of this assembly;
             // CurrentCulture, not CurrentUICulture, picks the language variant.
-            ResourceManager rmCalture = new ResourceManager(strInterfaceKey, Assembly.GetExecutingAssembly());
-            return rmCalture.GetString(strCultureKey, CultureInfo.CurrentCulture);
+            ResourceManager rmResources = new ResourceManager(strBaseName, Assembly.GetExecutingAssembly());
+            return rmResources.GetString(strResourceKey, CultureInfo.CurrentCulture);
         }
 
 
