@@ -37,8 +37,6 @@ namespace JQueryTest
                     strLanguage = ConfigurationManager.AppSettings["DefaultLanguage"];
 
                 ddlLanguage.SelectedValue = strLanguage;
-
-                ddlTheme.SelectedValue = strTheme;
             }
         }
         /// <summary>
